@@ -197,9 +197,9 @@ namespace Android.Support.V13.App {
 				// the ThresholdClass version instead. On that path the method ID is looked up
 				// again on every call.
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setMenuVisibility_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
+					JNIEnv.CallVoidMethod (Handle, id_setMenuVisibility_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMenuVisibility", "(Landroid/app/Fragment;Z)V"), new JValue (p0), new JValue (p1));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMenuVisibility", "(Landroid/app/Fragment;Z)V"), new JValue (p0), new JValue (p1));
 			}
 
 			/// <summary>
@@ -231,9 +231,9 @@ namespace Android.Support.V13.App {
 				// Same exact-type or nonvirtual choice as in SetMenuVisibility, for the same
 				// reason.
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setUserVisibleHint_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
+					JNIEnv.CallVoidMethod (Handle, id_setUserVisibleHint_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUserVisibleHint", "(Landroid/app/Fragment;Z)V"), new JValue (p0), new JValue (p1));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUserVisibleHint", "(Landroid/app/Fragment;Z)V"), new JValue (p0), new JValue (p1));
 			}
 
 		}
@@ -339,7 +339,7 @@ namespace Android.Support.V13.App {
 			{
 				if (id_setMenuVisibility_Landroid_app_Fragment_Z == IntPtr.Zero)
 					id_setMenuVisibility_Landroid_app_Fragment_Z = JNIEnv.GetMethodID (class_ref, "setMenuVisibility", "(Landroid/app/Fragment;Z)V");
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setMenuVisibility_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
+				JNIEnv.CallVoidMethod (Handle, id_setMenuVisibility_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
 			}
 
 			static Delegate cb_setUserVisibleHint_Landroid_app_Fragment_Z;
@@ -365,7 +365,7 @@ namespace Android.Support.V13.App {
 			{
 				if (id_setUserVisibleHint_Landroid_app_Fragment_Z == IntPtr.Zero)
 					id_setUserVisibleHint_Landroid_app_Fragment_Z = JNIEnv.GetMethodID (class_ref, "setUserVisibleHint", "(Landroid/app/Fragment;Z)V");
-				JNIEnv.CallVoidMethod (((global::Java.Lang.Object) this).Handle, id_setUserVisibleHint_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
+				JNIEnv.CallVoidMethod (Handle, id_setUserVisibleHint_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
 			}
 
 		}
@@ -436,9 +436,9 @@ namespace Android.Support.V13.App {
 				// ICSMR1FragmentCompatImpl's ThresholdClass, and GetMethodID finds the
 				// setMenuVisibility that class inherits.
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setMenuVisibility_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
+					JNIEnv.CallVoidMethod (Handle, id_setMenuVisibility_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMenuVisibility", "(Landroid/app/Fragment;Z)V"), new JValue (p0), new JValue (p1));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMenuVisibility", "(Landroid/app/Fragment;Z)V"), new JValue (p0), new JValue (p1));
 			}
 
 		}
@@ -506,9 +506,9 @@ namespace Android.Support.V13.App {
 				// Same dispatch rule as the other Impl methods: virtual for an exact instance,
 				// nonvirtual for a subclass, so that calls to the base do not loop.
 				if (GetType () == ThresholdType)
-					JNIEnv.CallVoidMethod  (((global::Java.Lang.Object) this).Handle, id_setUserVisibleHint_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
+					JNIEnv.CallVoidMethod (Handle, id_setUserVisibleHint_Landroid_app_Fragment_Z, new JValue (p0), new JValue (p1));
 				else
-					JNIEnv.CallNonvirtualVoidMethod  (((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUserVisibleHint", "(Landroid/app/Fragment;Z)V"), new JValue (p0), new JValue (p1));
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUserVisibleHint", "(Landroid/app/Fragment;Z)V"), new JValue (p0), new JValue (p1));
 			}
 
 		}
