@@ -41,7 +41,7 @@ namespace Android.Support.V13.App {
 		/// is created below.
 		/// </summary>
 		[Register (".ctor", "()V", "")]
-		public unsafe FragmentCompat ()
+		public FragmentCompat ()
 			: base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
 			// If a handle is already set, a Java object is already bound, and creating another
@@ -102,7 +102,7 @@ namespace Android.Support.V13.App {
 		/// call only, and later calls go straight to CallStaticVoidMethod.
 		/// </summary>
 		[Register ("setMenuVisibility", "(Landroid/app/Fragment;Z)V", "")]
-		public static unsafe void SetMenuVisibility (global::Android.App.Fragment f, bool visible)
+		public static void SetMenuVisibility (global::Android.App.Fragment f, bool visible)
 		{
 			if (id_setMenuVisibility_Landroid_app_Fragment_Z == IntPtr.Zero)
 				id_setMenuVisibility_Landroid_app_Fragment_Z = JNIEnv.GetStaticMethodID (class_ref, "setMenuVisibility", "(Landroid/app/Fragment;Z)V");
@@ -114,7 +114,7 @@ namespace Android.Support.V13.App {
 		/// visible takes in SetMenuVisibility.
 		/// </summary>
 		[Register ("setUserVisibleHint", "(Landroid/app/Fragment;Z)V", "")]
-		public static unsafe void SetUserVisibleHint (global::Android.App.Fragment f, bool deferStart)
+		public static void SetUserVisibleHint (global::Android.App.Fragment f, bool deferStart)
 		{
 			if (id_setUserVisibleHint_Landroid_app_Fragment_Z == IntPtr.Zero)
 				id_setUserVisibleHint_Landroid_app_Fragment_Z = JNIEnv.GetStaticMethodID (class_ref, "setUserVisibleHint", "(Landroid/app/Fragment;Z)V");
