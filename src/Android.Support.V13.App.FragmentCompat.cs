@@ -27,7 +27,7 @@ namespace Android.Support.V13.App {
 		/// </summary>
 		static IntPtr id_ctor;
 		static IntPtr id_setMenuVisibility_Landroid_app_Fragment_Z;
-	static IntPtr id_setUserVisibleHint_Landroid_app_Fragment_Z;
+		static IntPtr id_setUserVisibleHint_Landroid_app_Fragment_Z;
 
 		// This constructor must be used by manual subclasses for initialization
 		// as this type is designated as do-not-generate.
@@ -520,12 +520,12 @@ namespace Android.Support.V13.App {
 		/// </summary>
 		[global::Android.Runtime.Register ("android/support/v13/app/FragmentCompat$FragmentCompatImpl", "", "Android.Support.V13.App.FragmentCompat/IFragmentCompatImplInvoker")]
 		public interface IFragmentCompatImpl : IJavaObject, IDisposable
-			 {
-						[global::Android.Runtime.Register ("setMenuVisibility", "(Landroid/app/Fragment;Z)V", "GetSetMenuVisibility_Landroid_app_Fragment_ZHandler:Android.Support.V13.App.FragmentCompat/IFragmentCompatImplInvoker, Xamarin.Android.Support.v13")]
-				void SetMenuVisibility (global::Android.App.Fragment p0, bool p1);
+		{
+			[global::Android.Runtime.Register ("setMenuVisibility", "(Landroid/app/Fragment;Z)V", "GetSetMenuVisibility_Landroid_app_Fragment_ZHandler:Android.Support.V13.App.FragmentCompat/IFragmentCompatImplInvoker, Xamarin.Android.Support.v13")]
+			void SetMenuVisibility (global::Android.App.Fragment p0, bool p1);
 
-				[global::Android.Runtime.Register ("setUserVisibleHint", "(Landroid/app/Fragment;Z)V", "GetSetUserVisibleHint_Landroid_app_Fragment_ZHandler:Android.Support.V13.App.FragmentCompat/IFragmentCompatImplInvoker, Xamarin.Android.Support.v13")]
-				void SetUserVisibleHint (global::Android.App.Fragment p0, bool p1);
+			[global::Android.Runtime.Register ("setUserVisibleHint", "(Landroid/app/Fragment;Z)V", "GetSetUserVisibleHint_Landroid_app_Fragment_ZHandler:Android.Support.V13.App.FragmentCompat/IFragmentCompatImplInvoker, Xamarin.Android.Support.v13")]
+			void SetUserVisibleHint (global::Android.App.Fragment p0, bool p1);
 		}
 
 	}
