@@ -371,9 +371,9 @@ namespace Android.Support.V13.App {
 		}
 
 		/// <summary>
-		/// Rebinds only SetMenuVisibility. An inherited SetUserVisibleHint call on this type fails
-		/// the GetType() == ThresholdType test in the base class, so it makes a nonvirtual call on
-		/// this class's ThresholdClass.
+		/// Rebinds only SetMenuVisibility. An inherited SetUserVisibleHint call on a C# subclass of
+		/// this type fails the GetType() == ThresholdType test in the base class, so it makes a
+		/// nonvirtual call on this class's ThresholdClass.
 		/// </summary>
 		[Register ("android/support/v13/app/FragmentCompat$ICSFragmentCompatImpl", DoNotGenerateAcw=true)]
 		public class ICSFragmentCompatImpl : global::Android.Support.V13.App.FragmentCompat.BaseFragmentCompatImpl {
@@ -431,8 +431,8 @@ namespace Android.Support.V13.App {
 			{
 				if (id_setMenuVisibility_Landroid_app_Fragment_Z == IntPtr.Zero)
 					id_setMenuVisibility_Landroid_app_Fragment_Z = JNIEnv.GetMethodID (class_ref, "setMenuVisibility", "(Landroid/app/Fragment;Z)V");
-				// For example, on an ICSMR1FragmentCompatImpl instance, GetType() is not
-				// ICSFragmentCompatImpl, so the nonvirtual path runs. It uses
+				// For example, on an instance of a C# subclass of ICSMR1FragmentCompatImpl,
+				// GetType() is not its ThresholdType, so the nonvirtual path runs. It uses
 				// ICSMR1FragmentCompatImpl's ThresholdClass, and GetMethodID finds the
 				// setMenuVisibility that class inherits.
 				if (GetType () == ThresholdType)
